@@ -1,9 +1,11 @@
 namespace MvcApplication5.Tests
 {
+    using System.Collections.Generic;
     using System.Linq;
     using System.Web;
     using System.Web.Mvc;
     using System.Web.Routing;
+    using MvcApplication5.Controllers;
     using MvcApplication5.Models;
     using Xunit;
 
@@ -44,6 +46,15 @@ namespace MvcApplication5.Tests
             Assert.Equal("Home", root.Values["controller"]);
             Assert.Equal("Index", root.Values["action"]);
             Assert.IsType<StopRoutingHandler>(routes.GetRouteData(new Context("~/trace.axd")).RouteHandler);
+        }
+
+        [Fact]
+        public void HomeIndexHandsTheViewTheThreeSets()
+        {
+            var view = (ViewResult)new HomeController().Index();
+            Assert.Equal(6, ((IEnumerable<PerformanceTrendGraphModel>)view.ViewData["PerformanceTrendGraph"]).Count());
+            Assert.Equal(3, ((IEnumerable<PerformanceSnapshotGraphModel>)view.ViewData["PerformanceSnapshotGraph"]).Count());
+            Assert.Equal(24, ((IEnumerable<TimeBasedTrendsGraphModel>)view.ViewData["TimeBasedTrendsGraph"]).Count());
         }
 
         class Context : HttpContextBase

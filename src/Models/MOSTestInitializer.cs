@@ -43,8 +43,7 @@ namespace MvcApplication5.Models
             // Four days with six role labels each, 24 rows in all. Each label keeps the same value
             // every day, e.g. LaneCapt is 15 on all four dates. A new role must be added once per
             // date, with the next ID in sequence. DateTime.Parse reads these strings with the
-            // server's current culture, so where the day comes first "1/2/2012" is read as 1
-            // February, not 2 January.
+            // current culture, which Web.config pins to en-US, so "1/2/2012" is 2 January.
             var TimeBasedTrendsGraph = new List<TimeBasedTrendsGraphModel>
             {
                 new TimeBasedTrendsGraphModel { dtDate = DateTime.Parse("1/1/2012"), sTypeLabel = "CourtesyDriver", dValue = 5, ID = 1},
