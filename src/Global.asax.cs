@@ -4,9 +4,9 @@ namespace MvcApplication5
 {
     public class MvcApplication : System.Web.HttpApplication
     {
-        public static void RegisterGlobalFilters(System.Web.Mvc.GlobalFilterCollection filters)
+        public static void RegisterGlobalFilters(GlobalFilterCollection filters)
         {
-            filters.Add(new System.Web.Mvc.HandleErrorAttribute());
+            filters.Add(new HandleErrorAttribute());
         }
 
         public static void RegisterRoutes(System.Web.Routing.RouteCollection routes)
@@ -15,7 +15,7 @@ namespace MvcApplication5
             routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
 
             // With no path, the request goes to Home/Index; id may be left out.
-            routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "Home", action = "Index", id = System.Web.Mvc.UrlParameter.Optional });
+            routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "Home", action = "Index", id = UrlParameter.Optional });
         }
 
         protected void Application_Start()
@@ -23,9 +23,9 @@ namespace MvcApplication5
             // The initializer must be registered before the context is first used, or the default
             // one applies.
             System.Data.Entity.Database.SetInitializer<Models.MOSTestDBContext>(new Models.MOSTestInitializer());
-            System.Web.Mvc.AreaRegistration.RegisterAllAreas();
+            AreaRegistration.RegisterAllAreas();
 
-            RegisterGlobalFilters(System.Web.Mvc.GlobalFilters.Filters);
+            RegisterGlobalFilters(GlobalFilters.Filters);
             RegisterRoutes(System.Web.Routing.RouteTable.Routes);
         }
     }

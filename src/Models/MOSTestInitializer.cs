@@ -8,7 +8,7 @@ namespace MvcApplication5.Models
     /// Whenever the model classes stop matching the database, the whole database is dropped and
     /// rebuilt, so any stored rows are lost and only the seed rows below come back.
     /// </summary>
-    public class MOSTestInitializer : System.Data.Entity.DropCreateDatabaseIfModelChanges<MOSTestDBContext>
+    public class MOSTestInitializer : DropCreateDatabaseIfModelChanges<MOSTestDBContext>
     {
         /// <summary>
         /// Runs only right after the database is created; Entity Framework saves the added rows
